@@ -2,6 +2,63 @@ namespace AxHWPCONTROLLib {
     
     
     /// <summary>
+    ///Wrapper control for the ActiveX control whose events come through _DHwpCtrlEvents.</summary>
+    [System.Windows.Forms.AxHost.ClsidAttribute("{bd9c32de-3155-4691-8972-097d53b10052}")]
+    public class AxHwpCtrl : System.Windows.Forms.AxHost {
+        
+        private AxHwpCtrlEventMulticaster eventMulticaster;
+        
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        
+        /// <summary>
+        ///AxHwpCtrl constructor</summary>
+        public AxHwpCtrl() : 
+                base("bd9c32de-3155-4691-8972-097d53b10052") {
+        }
+        
+        public event _DHwpCtrlEvents_NotifyMessageEventHandler NotifyMessage;
+        
+        public event _DHwpCtrlEvents_OnMouseLButtonDownEventHandler OnMouseLButtonDown;
+        
+        public event _DHwpCtrlEvents_OnScrollEventHandler OnScroll;
+        
+        protected override void CreateSink() {
+            try {
+                this.eventMulticaster = new AxHwpCtrlEventMulticaster(this);
+                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.GetOcx(), this.eventMulticaster, typeof(HWPCONTROLLib._DHwpCtrlEvents));
+            }
+            catch (System.Exception ) {
+            }
+        }
+        
+        protected override void DetachSink() {
+            try {
+                this.cookie.Disconnect();
+            }
+            catch (System.Exception ) {
+            }
+        }
+        
+        internal void RaiseOnNotifyMessage(object sender, _DHwpCtrlEvents_NotifyMessageEvent e) {
+            if ((this.NotifyMessage != null)) {
+                this.NotifyMessage(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnMouseLButtonDown(object sender, _DHwpCtrlEvents_OnMouseLButtonDownEvent e) {
+            if ((this.OnMouseLButtonDown != null)) {
+                this.OnMouseLButtonDown(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnScroll(object sender, _DHwpCtrlEvents_OnScrollEvent e) {
+            if ((this.OnScroll != null)) {
+                this.OnScroll(sender, e);
+            }
+        }
+    }
+    
+    /// <summary>
     ///Event arguments for the event NotifyMessage</summary>
     public class _DHwpCtrlEvents_NotifyMessageEvent {
         
