@@ -8,7 +8,8 @@ public class InstallerTests
 
     // Runs Mono's installutil, as a setup does, on a copy of ClassLibrary3.dll in a new working directory
     // (Mono's all-users desktop) with HOME in a new folder (the user's desktop is $HOME/Desktop).
-    static (int exitCode, string output, string[] desktops) RunInstallUtil(string option)
+    // With locked, the user's first shortcut is made immutable (chattr +i), so that even root cannot delete it.
+    static (int exitCode, string output, string[] desktops) RunInstallUtil(string option, bool locked = false)
     {
         string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         string work = Directory.CreateDirectory(Path.Combine(root, "work")).FullName;
@@ -17,6 +18,8 @@ public class InstallerTests
         foreach (string desktop in new[] { work, userDesktop })
             foreach (string name in new[] { Shortcuts[0], Shortcuts[1], "other.txt" })
                 File.WriteAllText(Path.Combine(desktop, name), "");
+        string lockedShortcut = Path.Combine(userDesktop, Shortcuts[0]);
+        if (locked) Chattr("+i", lockedShortcut);
 
         var start = new ProcessStartInfo("mono", $"/usr/lib/mono/4.5/installutil.exe {option} ClassLibrary3.dll")
         {
@@ -29,6 +32,7 @@ public class InstallerTests
         {
             string output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
+            if (locked) Chattr("-i", lockedShortcut);
             return (process.ExitCode, output, new[] { work, userDesktop });
         }
     }
@@ -44,6 +48,26 @@ public class InstallerTests
                 Assert.False(File.Exists(Path.Combine(desktop, name)), desktop + "/" + name);
             Assert.True(File.Exists(Path.Combine(desktop, "other.txt")));
         }
+    }
+
+    static void Chattr(string flag, string path)
+    {
+        using (var process = Process.Start("chattr", $"{flag} \"{path}\""))
+        {
+            process.WaitForExit();
+            Assert.True(process.ExitCode == 0, "chattr " + flag);
+        }
+    }
+
+    [Fact]
+    public void UninstallStillRemovesTheOtherShortcutsWhenOneCannotBeDeleted()
+    {
+        var (exitCode, output, desktops) = RunInstallUtil("/u", locked: true);
+        Assert.True(exitCode == 0, output);
+        Assert.True(File.Exists(Path.Combine(desktops[1], Shortcuts[0])));
+        Assert.False(File.Exists(Path.Combine(desktops[1], Shortcuts[1])));
+        foreach (string name in Shortcuts)
+            Assert.False(File.Exists(Path.Combine(desktops[0], name)), name);
     }
 
     [Fact]

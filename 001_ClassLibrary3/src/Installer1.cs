@@ -28,12 +28,13 @@ namespace ClassLibrary3
                 string linkAllTv = Path.Combine(commonDesktop, "모빌 아파트방송.lnk");
                 string linkUserTv = Path.Combine(userDesktop, "모빌 아파트방송.lnk");
 
-                // Any failed delete jumps to the empty catch and skips the remaining deletes;
+                // A failed delete is logged to the install log and the remaining deletes still run;
                 // missing files are skipped by the Exists checks.
-                if (File.Exists(linkUser)) File.Delete(linkUser);
-                if (File.Exists(linkAll)) File.Delete(linkAll);
-                if (File.Exists(linkAllTv)) File.Delete(linkAllTv);
-                if (File.Exists(linkUserTv)) File.Delete(linkUserTv);
+                foreach (string link in new[] { linkUser, linkAll, linkAllTv, linkUserTv })
+                {
+                    try { if (File.Exists(link)) File.Delete(link); }
+                    catch (Exception ex) { Context?.LogMessage(link + ": " + ex.Message); }
+                }
             }
             catch { }
 
