@@ -139,7 +139,7 @@ namespace AxHWPCONTROLLib {
         #endregion
         
         /// <summary>
-        ///The "constuctor"</summary>
+        ///AxHwpCtrlEventMulticaster constructor</summary>
         public AxHwpCtrlEventMulticaster(AxHwpCtrl parent) {
             // No null check here; a null parent fails only when the first event arrives, as a
             // NullReferenceException inside the COM callback.
